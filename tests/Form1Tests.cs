@@ -1,0 +1,92 @@
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace jisuanqi
+{
+	public class Form1Tests
+	{
+		private Form1 f = new Form1();
+
+		public Form1Tests()
+		{
+			this.f.Show();
+		}
+
+		//按名称依次点击按钮，返回显示框的文本
+		private string Press(string names)
+		{
+			foreach (string name in names.Split(' '))
+			{
+				((Button)this.f.Controls[name]).PerformClick();
+			}
+			return this.f.Controls["txtShow"].Text;
+		}
+
+		[Fact]
+		public void StartShowsZeroAndAboutOpensForm2()
+		{
+			Assert.Equal("计算器", this.f.Text);
+			Assert.Equal("0", this.f.Controls["txtShow"].Text);
+			this.f.Menu.MenuItems[1].MenuItems[1].PerformClick();
+			Form2 about = null;
+			foreach (Form open in Application.OpenForms)
+			{
+				if (open is Form2)
+				{
+					about = (Form2)open;
+				}
+			}
+			Assert.NotNull(about);
+			Assert.Equal("关于", about.Text);
+			about.Close();
+		}
+
+		[Fact]
+		public void NumberEntryAndOneOperation()
+		{
+			Assert.Equal("1.5", this.Press("btn_1 btn_dot btn_5"));
+			Assert.Equal("4", this.Press("btn_add btn_2 btn_dot btn_5 btn_equ"));
+		}
+
+		[Fact]
+		public void UnaryKeysOnTypedNumber()
+		{
+			Assert.Equal("4", this.Press("btn_1 btn_6 btn_sqr"));
+			Assert.Equal("0.25", this.Press("c btn_4 btn_rev"));
+			Assert.Equal("0.5", this.Press("c btn_5 btn_0 button15"));
+			Assert.Equal("-5", this.Press("c btn_5 btn_sign"));
+		}
+
+		[Fact]
+		public void ClearAndClearEntry()
+		{
+			Assert.Equal("0", this.Press("btn_7 btn_add c"));
+			Assert.Equal("", this.Press("btn_7 btn_add ce"));
+		}
+
+		[Fact]
+		public void CopyThenPasteRestoresDisplay()
+		{
+			TextBox txt = (TextBox)this.f.Controls["txtShow"];
+			this.Press("btn_4 btn_2");
+			txt.SelectAll();
+			this.f.Menu.MenuItems[0].MenuItems[0].PerformClick();
+			Assert.Equal("0", this.Press("c"));
+			this.f.Menu.MenuItems[0].MenuItems[1].PerformClick();
+			Assert.Equal("42", txt.Text);
+		}
+
+		[Fact]
+		public void DisplayKeyPressLetsOnlyDigitsThrough()
+		{
+			MethodInfo onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+			KeyPressEventArgs digit = new KeyPressEventArgs('7');
+			KeyPressEventArgs letter = new KeyPressEventArgs('a');
+			onKeyPress.Invoke(this.f.Controls["txtShow"], new object[] { digit });
+			onKeyPress.Invoke(this.f.Controls["txtShow"], new object[] { letter });
+			Assert.False(digit.Handled);
+			Assert.True(letter.Handled);
+		}
+	}
+}

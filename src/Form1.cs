@@ -559,6 +559,7 @@ namespace jisuanqi
 		private void btn_equ_Click(object sender, System.EventArgs e)
 		{
 			calc();//调用calc()方法，进行计算
+			this.num=0;//之后输入的数开始新的计算
 		}
 
 
@@ -601,8 +602,6 @@ namespace jisuanqi
 				this.opt=NULL;//运算符置为：无运算符状态
 				this.tmp=0;//操作数设为0
 				this.dot=NODOT;
-				this.res=0;
-				this.num=0;
 			}
 		}
 
@@ -938,6 +937,7 @@ namespace jisuanqi
 					else
 						this.res  = 1/this.res;
 					this.txtShow.Text = this.res.ToString ();
+					this.num ++;
 					this.tmp = 0;
 					this.dot=NODOT;
 					break;

@@ -59,6 +59,16 @@ namespace jisuanqi
 		}
 
 		[Fact]
+		public void ChainedOperationsCarryTheResult()
+		{
+			Assert.Equal("5", this.Press("btn_2 btn_add btn_3 btn_mul"));
+			Assert.Equal("20", this.Press("btn_4 btn_equ"));
+			Assert.Equal("1.25", this.Press("c btn_4 btn_rev btn_add btn_1 btn_equ"));
+			Assert.Equal("0.2", this.Press("c btn_2 btn_add btn_3 btn_equ btn_rev"));
+			Assert.Equal("5", this.Press("c btn_2 btn_add btn_3 btn_equ btn_4 btn_add btn_1 btn_equ"));
+		}
+
+		[Fact]
 		public void ClearAndClearEntry()
 		{
 			Assert.Equal("0", this.Press("btn_7 btn_add c"));

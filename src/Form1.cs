@@ -1057,7 +1057,7 @@ namespace jisuanqi
 				string strNumber=this.txtShow.Text;
 				this.ShowNum1=strNumber;
 				this.txtShow.Text=strNumber.Substring(0,strNumber.Length-1);
-				this.tmp=0;
+				double.TryParse(this.txtShow.Text,out this.tmp);//操作数为剩下的数
 			}
 			if(this.txtShow.Text.Length==0)
 			{

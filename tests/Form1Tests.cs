@@ -76,6 +76,13 @@ namespace jisuanqi
 		}
 
 		[Fact]
+		public void BackspaceLeavesTheShortenedOperand()
+		{
+			Assert.Equal("12", this.Press("btn_1 btn_2 btn_3 button1"));
+			Assert.Equal("13", this.Press("btn_add btn_1 btn_equ"));
+		}
+
+		[Fact]
 		public void CopyThenPasteRestoresDisplay()
 		{
 			TextBox txt = (TextBox)this.f.Controls["txtShow"];

@@ -534,7 +534,7 @@ namespace jisuanqi
 		{
 			if(this.txtShow.Text!="0")
 			{
-				this.ShowNum=tmp;
+				double.TryParse(this.txtShow.Text,out this.ShowNum);//保存显示的数
 				lblText.Text="M";//表示有数据在内存中
 				tmp=0;
 			}
@@ -543,7 +543,8 @@ namespace jisuanqi
 		//累加内存数据按钮
 		private void button22_Click(object sender, System.EventArgs e)
 		{
-			this.ShowNum+=tmp;
+			double.TryParse(this.txtShow.Text,out double n);//显示的数
+			this.ShowNum+=n;
 			txtShow.Text=ShowNum.ToString();
 			tmp=0;
 		}
@@ -552,7 +553,7 @@ namespace jisuanqi
 		private void button10_Click(object sender, System.EventArgs e)
 		{
 			if(this.ShowNum!=0)this.txtShow.Text=ShowNum.ToString();
-			tmp=0;
+			tmp=ShowNum;//读取的数作为操作数
 		}
 
 		///计算结果按钮

@@ -83,6 +83,18 @@ namespace jisuanqi
 		}
 
 		[Fact]
+		public void MemoryKeysStoreRecallAddAndClear()
+		{
+			Control mark = this.f.Controls["lblText"];
+			this.Press("btn_2 btn_add btn_3 btn_equ button16");
+			Assert.Equal("M", mark.Text);
+			Assert.Equal("9", this.Press("c btn_4 btn_add button10 btn_equ"));
+			Assert.Equal("14", this.Press("button22"));
+			this.Press("button4");
+			Assert.Equal("", mark.Text);
+		}
+
+		[Fact]
 		public void CopyThenPasteRestoresDisplay()
 		{
 			TextBox txt = (TextBox)this.f.Controls["txtShow"];

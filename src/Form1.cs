@@ -68,16 +68,28 @@ namespace jisuanqi
 			InitializeComponent();
 
 			//为文本框添加监听键盘输入的事件
-			//只允许输数字，不能到字母
+			//只允许输数字、退格和小数点，不能到字母
 			txtShow.KeyPress += new KeyPressEventHandler(this.txtShow_KeyPress);
+			txtShow.TextChanged += new EventHandler(this.txtShow_TextChanged);
 
 		}
 		/// 监听键盘输入
 		private void txtShow_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar>'9'||e.KeyChar<'0')//只能输入数字，若输入其他的字符，则返回值为真，表明该事件已处理
+			if ((e.KeyChar>'9'||e.KeyChar<'0')&&e.KeyChar!='\b'&&e.KeyChar!='.')//只能输入数字、退格和小数点，若输入其他的字符，则返回值为真，表明该事件已处理
 				e.Handled=true;
 
+		}
+		/// 用户修改了文本框，修改后的数作为操作数
+		private void txtShow_TextChanged(object sender, EventArgs e)
+		{
+			if(this.txtShow.Modified)
+			{
+				double.TryParse(this.txtShow.Text,out this.tmp);
+				this.dot=this.txtShow.Text.IndexOf('.')<0?NODOT:HASDOT;//修改后的数是否为小数
+				this.dotnum=this.txtShow.Text.Length-1-this.txtShow.Text.IndexOf('.');//小数位数
+				this.txtShow.Modified=false;
+			}
 		}
 
 
@@ -641,14 +653,14 @@ namespace jisuanqi
 				if(this.dot==NODOT)
 				{
 					double n=double.Parse(btn.Tag.ToString());
-					this.tmp=this.tmp*10+n;
+					this.tmp=this.tmp*10+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 				else
 				{
 					this.dotnum++;
 					double n=double.Parse(btn.Tag.ToString())/Math.Pow(10,this.dotnum);
-					this.tmp=this.tmp+n;
+					this.tmp=this.tmp+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 
@@ -665,14 +677,14 @@ namespace jisuanqi
 				if(this.dot==NODOT)
 				{
 					double n=double.Parse(btn.Tag.ToString());
-					this.tmp=this.tmp*10+n;
+					this.tmp=this.tmp*10+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 				else
 				{
 					this.dotnum++;
 					double n=double.Parse(btn.Tag.ToString())/Math.Pow(10,this.dotnum);
-					this.tmp=this.tmp+n;
+					this.tmp=this.tmp+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 			}
@@ -688,14 +700,14 @@ namespace jisuanqi
 				if(this.dot==NODOT)
 				{
 					double n=double.Parse(btn.Tag.ToString());
-					this.tmp=this.tmp*10+n;
+					this.tmp=this.tmp*10+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 				else
 				{
 					this.dotnum++;
 					double n=double.Parse(btn.Tag.ToString())/Math.Pow(10,this.dotnum);
-					this.tmp=this.tmp+n;
+					this.tmp=this.tmp+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 			}
@@ -711,14 +723,14 @@ namespace jisuanqi
 				if(this.dot==NODOT)
 				{
 					double n=double.Parse(btn.Tag.ToString());
-					this.tmp=this.tmp*10+n;
+					this.tmp=this.tmp*10+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 				else
 				{
 					this.dotnum++;
 					double n=double.Parse(btn.Tag.ToString())/Math.Pow(10,this.dotnum);
-					this.tmp=this.tmp+n;
+					this.tmp=this.tmp+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 			}
@@ -734,14 +746,14 @@ namespace jisuanqi
 				if(this.dot==NODOT)
 				{
 					double n=double.Parse(btn.Tag.ToString());
-					this.tmp=this.tmp*10+n;
+					this.tmp=this.tmp*10+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 				else
 				{
 					this.dotnum++;
 					double n=double.Parse(btn.Tag.ToString())/Math.Pow(10,this.dotnum);
-					this.tmp=this.tmp+n;
+					this.tmp=this.tmp+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 			}
@@ -758,14 +770,14 @@ namespace jisuanqi
 				if(this.dot==NODOT)
 				{
 					double n=double.Parse(btn.Tag.ToString());
-					this.tmp=this.tmp*10+n;
+					this.tmp=this.tmp*10+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 				else
 				{
 					this.dotnum++;
 					double n=double.Parse(btn.Tag.ToString())/Math.Pow(10,this.dotnum);
-					this.tmp=this.tmp+n;
+					this.tmp=this.tmp+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 			}
@@ -781,14 +793,14 @@ namespace jisuanqi
 				if(this.dot==NODOT)
 				{
 					double n=double.Parse(btn.Tag.ToString());
-					this.tmp=this.tmp*10+n;
+					this.tmp=this.tmp*10+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 				else
 				{
 					this.dotnum++;
 					double n=double.Parse(btn.Tag.ToString())/Math.Pow(10,this.dotnum);
-					this.tmp=this.tmp+n;
+					this.tmp=this.tmp+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 			}
@@ -804,14 +816,14 @@ namespace jisuanqi
 				if(this.dot==NODOT)
 				{
 					double n=double.Parse(btn.Tag.ToString());
-					this.tmp=this.tmp*10+n;
+					this.tmp=this.tmp*10+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 				else
 				{
 					this.dotnum++;
 					double n=double.Parse(btn.Tag.ToString())/Math.Pow(10,this.dotnum);
-					this.tmp=this.tmp+n;
+					this.tmp=this.tmp+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 			}
@@ -827,14 +839,14 @@ namespace jisuanqi
 				if(this.dot==NODOT)
 				{
 					double n=double.Parse(btn.Tag.ToString());
-					this.tmp=this.tmp*10+n;
+					this.tmp=this.tmp*10+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 				else
 				{
 					this.dotnum++;
 					double n=double.Parse(btn.Tag.ToString())/Math.Pow(10,this.dotnum);
-					this.tmp=this.tmp+n;
+					this.tmp=this.tmp+(this.tmp<0?-n:n);
 					this.txtShow.Text=this.tmp.ToString();
 				}
 			}
@@ -1059,6 +1071,8 @@ namespace jisuanqi
 				this.ShowNum1=strNumber;
 				this.txtShow.Text=strNumber.Substring(0,strNumber.Length-1);
 				double.TryParse(this.txtShow.Text,out this.tmp);//操作数为剩下的数
+				this.dot=this.txtShow.Text.IndexOf('.')<0?NODOT:HASDOT;//剩下的数是否为小数
+				this.dotnum=this.txtShow.Text.Length-1-this.txtShow.Text.IndexOf('.');//小数位数
 			}
 			if(this.txtShow.Text.Length==0)
 			{
@@ -1090,6 +1104,9 @@ namespace jisuanqi
 			this.txtShow.Focus();//先获得焦点
 			this.txtShow.SelectAll();//选择文本框的所有文本
 			this.txtShow.Paste();//从剪贴板将信息粘贴到文本框
+			double.TryParse(this.txtShow.Text,out this.tmp);//粘贴的数作为操作数
+			this.dot=this.txtShow.Text.IndexOf('.')<0?NODOT:HASDOT;//粘贴的数是否为小数
+			this.dotnum=this.txtShow.Text.Length-1-this.txtShow.Text.IndexOf('.');//小数位数
 		}
 
 		//显示帮助信息

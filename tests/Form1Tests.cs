@@ -1,3 +1,4 @@
+using System;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -56,6 +57,7 @@ namespace jisuanqi
 			Assert.Equal("0.25", this.Press("c btn_4 btn_rev"));
 			Assert.Equal("0.5", this.Press("c btn_5 btn_0 button15"));
 			Assert.Equal("-5", this.Press("c btn_5 btn_sign"));
+			Assert.Equal("-52", this.Press("btn_2"));
 		}
 
 		[Fact]
@@ -80,6 +82,8 @@ namespace jisuanqi
 		{
 			Assert.Equal("12", this.Press("btn_1 btn_2 btn_3 button1"));
 			Assert.Equal("13", this.Press("btn_add btn_1 btn_equ"));
+			Assert.Equal("1.2", this.Press("c btn_1 btn_dot btn_5 button1 btn_2"));
+			Assert.Equal("12", this.Press("c btn_1 btn_dot btn_5 button1 button1 btn_2"));
 		}
 
 		[Fact]
@@ -98,16 +102,17 @@ namespace jisuanqi
 		public void CopyThenPasteRestoresDisplay()
 		{
 			TextBox txt = (TextBox)this.f.Controls["txtShow"];
-			this.Press("btn_4 btn_2");
+			this.Press("btn_4 btn_dot btn_2");
 			txt.SelectAll();
 			this.f.Menu.MenuItems[0].MenuItems[0].PerformClick();
 			Assert.Equal("0", this.Press("c"));
 			this.f.Menu.MenuItems[0].MenuItems[1].PerformClick();
-			Assert.Equal("42", txt.Text);
+			Assert.Equal("4.2", txt.Text);
+			Assert.Equal("5.25", this.Press("btn_5 btn_add btn_1 btn_equ"));
 		}
 
 		[Fact]
-		public void DisplayKeyPressLetsOnlyDigitsThrough()
+		public void DisplayKeyPressLetsDigitsThroughAndSetsTheOperand()
 		{
 			MethodInfo onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
 			KeyPressEventArgs digit = new KeyPressEventArgs('7');
@@ -116,6 +121,16 @@ namespace jisuanqi
 			onKeyPress.Invoke(this.f.Controls["txtShow"], new object[] { letter });
 			Assert.False(digit.Handled);
 			Assert.True(letter.Handled);
+			//键入的字符经文本框的WM_CHAR消息处理，修改后的数作为操作数
+			MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+			this.Press("btn_2 btn_add");
+			((TextBox)this.f.Controls["txtShow"]).SelectAll();
+			foreach (char key in "1a.25\b")
+			{
+				wndProc.Invoke(this.f.Controls["txtShow"], new object[] { Message.Create(this.f.Controls["txtShow"].Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+			}
+			Assert.Equal("1.2", this.f.Controls["txtShow"].Text);
+			Assert.Equal("3.25", this.Press("btn_5 btn_equ"));
 		}
 	}
 }

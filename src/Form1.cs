@@ -51,7 +51,7 @@ namespace jisuanqi
 		////////////////////////////////////////////////////////////////////////////////////////
 
 		private System.Windows.Forms.MainMenu mainMenu1;
-		private System.Windows.Forms.MenuItem menuItemEdior;
+		private System.Windows.Forms.MenuItem menuItemEdit;
 		private System.Windows.Forms.MenuItem menuItemCopy;
 		private System.Windows.Forms.MenuItem menuItemPaste;
 		private System.Windows.Forms.TextBox txtShow;
@@ -157,7 +157,7 @@ namespace jisuanqi
 			this.btn_add = new System.Windows.Forms.Button();
 			this.btn_equ = new System.Windows.Forms.Button();
 			this.mainMenu1 = new System.Windows.Forms.MainMenu();
-			this.menuItemEdior = new System.Windows.Forms.MenuItem();
+			this.menuItemEdit = new System.Windows.Forms.MenuItem();
 			this.menuItemCopy = new System.Windows.Forms.MenuItem();
 			this.menuItemPaste = new System.Windows.Forms.MenuItem();
 			this.menuItem1 = new System.Windows.Forms.MenuItem();
@@ -434,16 +434,16 @@ namespace jisuanqi
 			// mainMenu1
 			// 
 			this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-            this.menuItemEdior,
+            this.menuItemEdit,
             this.menuItem1});
 			// 
-			// menuItemEdior
+			// menuItemEdit
 			// 
-			this.menuItemEdior.Index = 0;
-			this.menuItemEdior.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.menuItemEdit.Index = 0;
+			this.menuItemEdit.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.menuItemCopy,
             this.menuItemPaste});
-			this.menuItemEdior.Text = "编辑(&E)";
+			this.menuItemEdit.Text = "编辑(&E)";
 			// 
 			// menuItemCopy
 			// 

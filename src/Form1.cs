@@ -863,9 +863,9 @@ namespace jisuanqi
 		/// 定义按钮click事件发生时的处理器..
 		/// 进行运算
 		/// </summary>
-		private void btn_Oper(Button tmp1)//定义按钮发生时的处理器
+		private void btn_Oper(Button btn)//定义按钮发生时的处理器
 		{
-			this.strOper=tmp1.Text;//记录发生事件的按钮的标题（运算符）
+			this.strOper=btn.Text;//记录发生事件的按钮的标题（运算符）
 			
 			switch(strOper)
 			{

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace jisuanqi
 {
 	/// <summary>
-	/// Form1 Computer Forms
+	/// Form1 计算器窗体
 	/// </summary>
 	public class Form1 : System.Windows.Forms.Form
 	{
